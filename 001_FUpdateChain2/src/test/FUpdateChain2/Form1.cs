@@ -33,6 +33,15 @@ namespace ChainedUpdater
             catch (ValidationException) { }
         }
 
+        UpdateForm updateForm;
+        private void btnCheckForUpdates_Click(object sender, EventArgs e)
+        {
+            if (updateForm == null || updateForm.IsDisposed)
+                updateForm = new UpdateForm();
+            if (!updateForm.Visible)
+                updateForm.Show(this);
+        }
+
     private void label1_Click(object sender, EventArgs e)
     {
 
