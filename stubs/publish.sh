@@ -12,7 +12,7 @@ build=$(mktemp -d)
     echo '<Updates>'
     for spec in "$@"; do
         IFS=: read -r version customData summary <<< "$spec"
-        dotnet build "$root/001_FUpdateChain2/src/ChainedUpdater.csproj" -nologo -v q -p:Version="$version" -o "$build/$version" >&2
+        dotnet build "$root/ChainedUpdater/ChainedUpdater.csproj" -nologo -v q -p:Version="$version" -o "$build/$version" >&2
         (cd "$build/$version" && python3 -m zipfile -c "$out/$version.zip" *)
         echo "  <Update Version=\"$version\" Posted=\"$(date +%F)\" File=\"$version.zip\" Size=\"$(stat -c %s "$out/$version.zip")\" CustomData=\"$customData\" UpdateUI=\"CustomUpdater.Updater, CustomUpdater\">${summary:-Version $version}</Update>"
     done
