@@ -31,9 +31,9 @@ namespace ChainedUpdater {
             }
             try {
                 var channelName = "ipc://AppLifeUpdate.ChainedUpdater.DemoApplication.RemotingChannel";
-                var remoter = ((SharedUpdaterCommunicator)(Activator.CreateInstance(typeof(SharedUpdaterCommunicator), null, new object[] { new UrlAttribute(channelName) })));
+                var remoter = (SharedUpdaterCommunicator)Activator.CreateInstance(typeof(SharedUpdaterCommunicator), null, new object[] { new UrlAttribute(channelName) });
                 remoter.SignalAppRestarting();
-            } catch (System.Runtime.Remoting.RemotingException) { } catch (System.Reflection.TargetInvocationException) { }
+            } catch (System.Runtime.Remoting.RemotingException) { } catch (TargetInvocationException) { }
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
